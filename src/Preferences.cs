@@ -14,22 +14,21 @@ namespace GfxUI.DataHandler
         /// <summary>
         /// gets Preferences from DH
         /// </summary>
-        public void GetPreferences()
+        public bool GetPreferences()
         {
-            // Any exception from the data service is swallowed, so a failed read leaves PrefInfo
-            // unchanged, holding defaults or the last values set.
+            // A failed read returns false; PrefInfo may then hold defaults or stale values.
             try
             {
-                // The returned status is not checked; a non-throwing failure is ignored.
                 uint status = IgfxDH.DataHandler.get_Preferences(ref PrefInfo);
+                return status == 0;
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
         }
 
         /// <summary>
         /// Sets Preferences of DH
         /// </summary>
-        public void SetPreferences()
+        public bool SetPreferences()
         {
             try
             {
@@ -38,8 +37,9 @@ namespace GfxUI.DataHandler
                 IgfxDH.DataHandler.set_Preferences(ref PrefInfo, 0u);
 
                 ulong flag = IgfxDH.DataHandler.LaunchTrayExe;
+                return true;
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace GfxUI.DataHandler
                 _CUI_PREFERENCES pref;
                 pref = new _CUI_PREFERENCES();
                 uint status = IgfxDH.DataHandler.get_Preferences(ref pref);
-                ret = Convert.ToBoolean(pref.bEnableProfilesWarningMsgs);
+                if (status == 0) ret = Convert.ToBoolean(pref.bEnableProfilesWarningMsgs);
             }
             catch (Exception)
             {

@@ -10,9 +10,9 @@ public class PreferencesTests
         var edits = new _CUI_PREFERENCES { bEnableProfilesWarningMsgs = flag };
         var ui = new Preferences();
         ui.UpdatePreferences(ref edits);
-        ui.SetPreferences();
+        Assert.True(ui.SetPreferences());
         var read = new Preferences();
-        read.GetPreferences();
+        Assert.True(read.GetPreferences());
         return read.PrefInfo;
     }
 
@@ -42,20 +42,29 @@ public class PreferencesTests
         Assert.Equal(OperatingSystem.IsWindowsVersionAtLeast(6, 2), new Preferences().IsOsWin8AndAbove());
     }
 
-    [Fact]
-    public void FailingDataHandlerKeepsValuesAndWarningsOn()
+    class FailingRead : DataHandlerClass, DataHandler
     {
-        Save(0);
+        public new uint get_Preferences(ref _CUI_PREFERENCES pref)
+        {
+            pref = default;
+            return 1;
+        }
+    }
+
+    [Fact]
+    public void FailingDataHandlerIsReportedAndKeepsWarningsOn()
+    {
         var dh = IgfxDH.DataHandler;
         IgfxDH.DataHandler = null;
         try
         {
-            var prefs = new Preferences();
-            var edits = new _CUI_PREFERENCES { bEnableProfilesWarningMsgs = 7 };
-            prefs.UpdatePreferences(ref edits);
-            prefs.GetPreferences();
-            Assert.Equal(7, prefs.PrefInfo.bEnableProfilesWarningMsgs);
-            Assert.True(Preferences.IsProfileWarningMessageEnable());
+            Assert.False(new Preferences().SetPreferences());
+            foreach (var failing in new DataHandler[] { null, new FailingRead() })
+            {
+                IgfxDH.DataHandler = failing;
+                Assert.False(new Preferences().GetPreferences());
+                Assert.True(Preferences.IsProfileWarningMessageEnable());
+            }
         }
         finally
         {
